@@ -8,6 +8,7 @@ public class FollowPlayerX : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        offset = transform.position - plane.transform.position;
     }
 
     // Update is called once per frame

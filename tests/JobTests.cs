@@ -27,11 +27,15 @@ public class JobTests
     }
 
     [Fact]
-    public void PlaneWithNoInputFliesStraight()
+    public void PlaneWithNoInputFliesStraightAndTheCameraKeepsItsOffset()
     {
         PlayerControllerX plane = Plane();
+        FollowPlayerX camera = new GameObject().AddComponent<FollowPlayerX>();
+        camera.plane = plane.gameObject;
+        camera.transform.position = new Vector3(0, 5, -10);
         Engine.Run(10);
         AssertNear(new Vector3(0, 0, 90), plane.transform.position);
+        AssertNear(new Vector3(0, 5, 80), camera.transform.position);
     }
 
     [Fact]
