@@ -31,8 +31,8 @@ public class PlayerControllerX : MonoBehaviour
         
         // Calculate amount to rotate on each axis
         Vector3 pitchAmountToRotate = pitch * pitchSpeed * Time.deltaTime * Vector3.right;
-        Vector3 yawAmountToRotate = roll * yawSpeed * Time.deltaTime * Vector3.up;
-        Vector3 rollAmountToRotate = yaw * rollSpeed * Time.deltaTime * Vector3.forward;
+        Vector3 yawAmountToRotate = yaw * yawSpeed * Time.deltaTime * Vector3.up;
+        Vector3 rollAmountToRotate = roll * rollSpeed * Time.deltaTime * Vector3.forward;
         // Summed so one Rotate call applies all three local axes, following the plane's current
         // attitude.
         Vector3 amountToRotate = pitchAmountToRotate + yawAmountToRotate + rollAmountToRotate;

@@ -26,6 +26,18 @@ public class JobTests
         return plane;
     }
 
+    [Theory]
+    [InlineData("Yaw", 1, 0, 0)]
+    [InlineData("Roll", 0, 0, 1)]
+    [InlineData("Pitch", 0, -1, 0)]
+    public void EachAxisTurnsTheNoseItsOwnWay(string axis, float noseX, float noseY, float noseZ)
+    {
+        Input.axes[axis] = 1;
+        PlayerControllerX plane = Plane();
+        Engine.Run(10);
+        AssertNear(new Vector3(noseX, noseY, noseZ), plane.transform.TransformDirection(Vector3.forward));
+    }
+
     [Fact]
     public void PlaneWithNoInputFliesStraightAndTheCameraKeepsItsOffset()
     {
