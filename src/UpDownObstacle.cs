@@ -29,6 +29,6 @@ public class UpDownObstacle : MonoBehaviour
         }
 
         Vector3 amountToMove = moveSpeed * Time.deltaTime * direction;
-        transform.Translate(amountToMove);
+        transform.Translate(amountToMove, Space.World);
     }
 }
